@@ -24,7 +24,7 @@ internal sealed class ToolbarVisibilityJsonConverter : JsonConverter<ToolbarVisi
 {
     public override ToolbarVisibility Read(ref Utf8JsonReader reader, Type typeToConvert, JsonSerializerOptions options)
     {
-        return ToolbarVisibility.Always;
+        return ToolbarVisibilityExtensions.Parse(reader.GetString()!, ignoreCase: false, allowMatchingMetadataAttribute: true);
     }
 
     public override void Write(Utf8JsonWriter writer, ToolbarVisibility value, JsonSerializerOptions options)

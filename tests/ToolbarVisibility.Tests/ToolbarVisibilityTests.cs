@@ -18,6 +18,23 @@ public sealed class ToolbarVisibilityTests
     }
 
     [Theory]
+    [InlineData(ToolbarVisibility.Always)]
+    [InlineData(ToolbarVisibility.Localhost)]
+    [InlineData(ToolbarVisibility.Never)]
+    internal void Deserialize_ReadsBackWhatSerializeWrote(ToolbarVisibility value)
+    {
+        Assert.Equal(value, JsonSerializer.Deserialize<ToolbarVisibility>(JsonSerializer.Serialize(value)));
+        Assert.Equal(value, JsonSerializer.Deserialize<Settings>(JsonSerializer.Serialize(new Settings(value)))!.ToolbarVisibility);
+    }
+
+    [Fact]
+    public void Deserialize_OfNoMemberThrows()
+    {
+        var error = Assert.Throws<ArgumentException>(() => JsonSerializer.Deserialize<ToolbarVisibility>("\"bogus\""));
+        Assert.Equal("Requested value 'bogus' was not found.", error.Message);
+    }
+
+    [Theory]
     [InlineData(ToolbarVisibility.Always, "Always", "always")]
     [InlineData(ToolbarVisibility.Localhost, "Localhost", "localhost")]
     [InlineData(ToolbarVisibility.Never, "Never", "never")]
