@@ -157,12 +157,11 @@ internal static class ToolbarVisibilityExtensions
     /// </summary>
     public static bool IsDefined(scoped in ReadOnlySpan<char> name)
     {
-        ReadOnlySpan<char> span = name;
-        return span switch
+        return name switch
         {
-            _ when span.Equals(nameof(ToolbarVisibility.Always).AsSpan(), StringComparison.Ordinal) => true,
-            _ when span.Equals(nameof(ToolbarVisibility.Localhost).AsSpan(), StringComparison.Ordinal) => true,
-            _ when span.Equals(nameof(ToolbarVisibility.Never).AsSpan(), StringComparison.Ordinal) => true,
+            _ when name.Equals(nameof(ToolbarVisibility.Always).AsSpan(), StringComparison.Ordinal) => true,
+            _ when name.Equals(nameof(ToolbarVisibility.Localhost).AsSpan(), StringComparison.Ordinal) => true,
+            _ when name.Equals(nameof(ToolbarVisibility.Never).AsSpan(), StringComparison.Ordinal) => true,
             _ => false,
         };
     }
@@ -189,12 +188,11 @@ internal static class ToolbarVisibilityExtensions
     /// </summary>
     private static bool IsMetadataNameDefined(scoped in ReadOnlySpan<char> name)
     {
-        ReadOnlySpan<char> span = name;
-        return span switch
+        return name switch
         {
-            _ when span.Equals("always".AsSpan(), StringComparison.Ordinal) => true,
-            _ when span.Equals("localhost".AsSpan(), StringComparison.Ordinal) => true,
-            _ when span.Equals("never".AsSpan(), StringComparison.Ordinal) => true,
+            _ when name.Equals("always".AsSpan(), StringComparison.Ordinal) => true,
+            _ when name.Equals("localhost".AsSpan(), StringComparison.Ordinal) => true,
+            _ when name.Equals("never".AsSpan(), StringComparison.Ordinal) => true,
             _ => IsDefined(name),
         };
     }
@@ -451,8 +449,7 @@ internal static class ToolbarVisibilityExtensions
     {
         if (allowMatchingMetadataAttribute)
         {
-            ReadOnlySpan<char> span = name;
-            switch (span)
+            switch (name)
             {
                 case var s when s.Equals("always".AsSpan(), StringComparison.OrdinalIgnoreCase):
                     result = ToolbarVisibility.Always;
@@ -465,8 +462,7 @@ internal static class ToolbarVisibilityExtensions
                     return true;
             }
         }
-        ReadOnlySpan<char> span1 = name;
-        switch (span1)
+        switch (name)
         {
             case var s when s.Equals(nameof(ToolbarVisibility.Always).AsSpan(), StringComparison.OrdinalIgnoreCase):
                 result = ToolbarVisibility.Always;
@@ -492,8 +488,7 @@ internal static class ToolbarVisibilityExtensions
     {
         if (allowMatchingMetadataAttribute)
         {
-            ReadOnlySpan<char> span = name;
-            switch (span)
+            switch (name)
             {
                 case var s when s.Equals("always".AsSpan(), StringComparison.Ordinal):
                     result = ToolbarVisibility.Always;
@@ -506,8 +501,7 @@ internal static class ToolbarVisibilityExtensions
                     return true;
             }
         }
-        ReadOnlySpan<char> span1 = name;
-        switch (span1)
+        switch (name)
         {
             case var s when s.Equals(nameof(ToolbarVisibility.Always).AsSpan(), StringComparison.Ordinal):
                 result = ToolbarVisibility.Always;
